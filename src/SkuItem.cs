@@ -2,8 +2,6 @@
  * Pairs a SKU code with a readable description in a small value type, and always returns the code
  * lower-cased.
  */
-using System;
-
 namespace Certes.AuctionIntelligence.Common
 {
 	#region SkuItem Struct
@@ -42,7 +40,7 @@ namespace Certes.AuctionIntelligence.Common
         public override string ToString()
         {
             // For example, this gives "Standard Subscription - ai1s".
-            return Convert.ToString(SkuDescription) + " - " + Convert.ToString(SkuId);
+            return SkuDescription + " - " + SkuId;
         }
         #endregion
     }
